@@ -319,7 +319,9 @@ namespace Android.Runtime {
 				return value.value;
 			if (type.IsPrimitive)
 				return Convert.ChangeType (value.value, type);
-			return GetObject ((IntPtr) value.value, type);
+			// the Java object itself where it fits, not its peer
+			object java = ToObject ((IntPtr) value.value);
+			return java == null || type.IsInstanceOfType (java) ? java : GetObject ((IntPtr) value.value, type);
 		}
 
 		// An instance of the nearest bound base class's Java class, for a binding constructor called by a subclass.
