@@ -283,7 +283,7 @@ namespace Android.Runtime {
 			}
 			var (method, register) = Registered (app.GetType (), id.Name, id.Signature);
 			if (string.IsNullOrEmpty (register.Connector)) {
-				Run (method, app, method.GetParameters (), parms);
+				Run (method, app, parms);
 				return;
 			}
 			string[] connector = register.Connector.Split (':', 2);
@@ -293,18 +293,17 @@ namespace Android.Runtime {
 			all [0] = new JValue (IntPtr.Zero);
 			all [1] = new JValue (jobject);
 			parms.CopyTo (all, 2);
-			Run (handler.GetType ().GetMethod ("Invoke"), handler, handler.GetType ().GetMethod ("Invoke").GetParameters (), all);
+			Run (handler.GetType ().GetMethod ("Invoke"), handler, all);
 		}
 
 		static object Invoke (object target, IntPtr jmethod, JValue[] parms)
 		{
-			MethodBase member = ((MethodId) ToObject (jmethod)).Member;
-			return Run (member, target, member.GetParameters (), parms);
+			return Run (((MethodId) ToObject (jmethod)).Member, target, parms);
 		}
 
-		static object Run (MethodBase member, object target, ParameterInfo[] parameters, JValue[] parms)
+		static object Run (MethodBase member, object target, JValue[] parms)
 		{
-			object[] args = parameters.Select ((p, i) => Argument (parms [i], p.ParameterType)).ToArray ();
+			object[] args = member.GetParameters ().Select ((p, i) => Argument (parms [i], p.ParameterType)).ToArray ();
 			try {
 				return member is ConstructorInfo ctor ? ctor.Invoke (args) : member.Invoke (target, args);
 			} catch (TargetInvocationException e) {
