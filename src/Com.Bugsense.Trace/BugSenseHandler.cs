@@ -11,12 +11,12 @@ namespace Com.Bugsense.Trace
 		[global::Android.Runtime.Register ("I_WANT_TO_DEBUG")]
 		public static bool IWantToDebug {
 			get {
-				if ((I_WANT_TO_DEBUG_jfieldId == IntPtr.Zero))
+				if (I_WANT_TO_DEBUG_jfieldId == IntPtr.Zero)
 					I_WANT_TO_DEBUG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "I_WANT_TO_DEBUG", "Z");
 				return JNIEnv.GetStaticBooleanField (class_ref, I_WANT_TO_DEBUG_jfieldId);
 			}
 			set {
-				if ((I_WANT_TO_DEBUG_jfieldId == IntPtr.Zero))
+				if (I_WANT_TO_DEBUG_jfieldId == IntPtr.Zero)
 					I_WANT_TO_DEBUG_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "I_WANT_TO_DEBUG", "Z");
 				JNIEnv.SetStaticField (class_ref, I_WANT_TO_DEBUG_jfieldId, value);
 			}

@@ -63,12 +63,12 @@ namespace Com.Bugsense.Trace {
 				if (breadcrumbs_jfieldId == IntPtr.Zero)
 					breadcrumbs_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "breadcrumbs", "Ljava/util/ArrayList;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, breadcrumbs_jfieldId);
-				return global::Android.Runtime.JavaList.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef); ;
+				return global::Android.Runtime.JavaList.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (breadcrumbs_jfieldId == IntPtr.Zero)
 					breadcrumbs_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "breadcrumbs", "Ljava/util/ArrayList;");
-				IntPtr native_value = global::Android.Runtime.JavaList.ToLocalJniHandle ((value));
+				IntPtr native_value = global::Android.Runtime.JavaList.ToLocalJniHandle (value);
 				JNIEnv.SetStaticField (class_ref, breadcrumbs_jfieldId, native_value);
 				JNIEnv.DeleteLocalRef (native_value);
 			}
@@ -165,7 +165,7 @@ namespace Com.Bugsense.Trace {
 		
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='BUGSENSE_VERSION']"
 		[global::Android.Runtime.Register ("BUGSENSE_VERSION")]
-		protected const global::System.String BugsenseVersion = (global::System.String) "3.4";
+		protected const global::System.String BugsenseVersion = "3.4";
 		
 		static IntPtr API_KEY_jfieldId;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='API_KEY']"
@@ -401,7 +401,7 @@ namespace Com.Bugsense.Trace {
 		
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='MAX_BREADCRUMBS']"
 		[global::Android.Runtime.Register ("MAX_BREADCRUMBS")]
-		protected const global::System.Int32 MaxBreadcrumbs = (global::System.Int32) 16;
+		protected const global::System.Int32 MaxBreadcrumbs = 16;
 		
 		static IntPtr PHONE_BRAND_jfieldId;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='PHONE_BRAND']"
@@ -443,7 +443,7 @@ namespace Com.Bugsense.Trace {
 		
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='PINGS_READ_COMPLETED']"
 		[global::Android.Runtime.Register ("PINGS_READ_COMPLETED")]
-		protected const global::System.String PingsReadCompleted = (global::System.String) "PINGS_READ_COMPLETED";
+		protected const global::System.String PingsReadCompleted = "PINGS_READ_COMPLETED";
 		
 		static IntPtr SCREEN_PROPS_jfieldId;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='SCREEN_PROPS']"
@@ -453,7 +453,7 @@ namespace Com.Bugsense.Trace {
 				if (SCREEN_PROPS_jfieldId == IntPtr.Zero)
 					SCREEN_PROPS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SCREEN_PROPS", "[Ljava/lang/String;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, SCREEN_PROPS_jfieldId);
-				return JavaArray<string>.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef) as IList<string>; ;
+				return JavaArray<string>.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		
@@ -494,7 +494,7 @@ namespace Com.Bugsense.Trace {
 		
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='CRASH_READ_COMPLETED']"
 		[global::Android.Runtime.Register ("CRASH_READ_COMPLETED")]
-		protected const global::System.String CrashReadCompleted = (global::System.String) "CRASH_READ_COMPLETED";
+		protected const global::System.String CrashReadCompleted = "CRASH_READ_COMPLETED";
 		
 		static IntPtr TIMESTAMP_jfieldId;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.bugsense.trace']/class[@name='G']/field[@name='TIMESTAMP']"
