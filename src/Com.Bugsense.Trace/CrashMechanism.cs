@@ -48,7 +48,7 @@ namespace Com.Bugsense.Trace
 
             if (GetType() != typeof (CrashMechanism))
             {
-                SetHandle(JNIEnv.CreateInstance(GetType(), "()V", new JValue[0]), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.CreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
                 return;
             }
             if (id_ctor == IntPtr.Zero)
@@ -73,7 +73,7 @@ namespace Com.Bugsense.Trace
         [Register("createJSONFromCrash",
             "(Ljava/lang/String;III[Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;Ljava/util/Map;IJLjava/util/Map;)Ljava/lang/String;",
             "")]
-        protected static unsafe string CreateJSONFromCrash(string p0, int p1, int p2, int p3, string[] p4, string p5,
+        protected static string CreateJSONFromCrash(string p0, int p1, int p2, int p3, string[] p4, string p5,
                                                            IDictionary<string, string> p6,
                                                            IDictionary<string, string> p7, int p8, long p9,
                                                            IDictionary<string, string> p10)
@@ -113,7 +113,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("saveCrash", "(Ljava/lang/String;I)V", "")]
-        protected static unsafe void SaveCrash(string p0, int p1)
+        protected static void SaveCrash(string p0, int p1)
         {
             if (id_saveCrash_Ljava_lang_String_I == IntPtr.Zero)
                 id_saveCrash_Ljava_lang_String_I = JNIEnv.GetStaticMethodID(class_ref, "saveCrash",
@@ -125,7 +125,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("saveFixNotification", "(Ljava/lang/String;)V", "")]
-        protected static unsafe void SaveFixNotification(string p0)
+        protected static void SaveFixNotification(string p0)
         {
             if (id_saveFixNotification_Ljava_lang_String_ == IntPtr.Zero)
                 id_saveFixNotification_Ljava_lang_String_ = JNIEnv.GetStaticMethodID(class_ref, "saveFixNotification",
@@ -144,7 +144,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("transmitCrashASync", "(Ljava/lang/String;I)V", "")]
-        protected static unsafe void TransmitCrashASync(string p0, int p1)
+        protected static void TransmitCrashASync(string p0, int p1)
         {
             if (id_transmitCrashASync_Ljava_lang_String_I == IntPtr.Zero)
                 id_transmitCrashASync_Ljava_lang_String_I = JNIEnv.GetStaticMethodID(class_ref, "transmitCrashASync",
@@ -156,7 +156,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("transmitCrashSync", "(Ljava/lang/String;I)Z", "")]
-        protected static unsafe bool TransmitCrashSync(string p0, int p1)
+        protected static bool TransmitCrashSync(string p0, int p1)
         {
             if (id_transmitCrashSync_Ljava_lang_String_I == IntPtr.Zero)
                 id_transmitCrashSync_Ljava_lang_String_I = JNIEnv.GetStaticMethodID(class_ref, "transmitCrashSync",

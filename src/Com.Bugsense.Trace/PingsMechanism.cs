@@ -52,7 +52,7 @@ namespace Com.Bugsense.Trace
 
             if (GetType() != typeof (PingsMechanism))
             {
-                SetHandle(JNIEnv.CreateInstance(GetType(), "()V", new JValue[0]), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.CreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
                 return;
             }
             if (id_ctor == IntPtr.Zero)
@@ -75,7 +75,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("getFlatLine", "(ILjava/lang/String;Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", "")]
-        protected static unsafe string GetFlatLine(int p0, string p1, string p2, string p3)
+        protected static string GetFlatLine(int p0, string p1, string p2, string p3)
         {
             if (id_getFlatLine_ILjava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
                 id_getFlatLine_ILjava_lang_String_Ljava_lang_String_Ljava_lang_String_ =
@@ -96,7 +96,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("savePing", "(ILjava/lang/String;)V", "")]
-        protected static unsafe void SavePing(int p0, string p1)
+        protected static void SavePing(int p0, string p1)
         {
             if (id_savePing_ILjava_lang_String_ == IntPtr.Zero)
                 id_savePing_ILjava_lang_String_ = JNIEnv.GetStaticMethodID(class_ref, "savePing",
@@ -107,7 +107,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("savePing", "(ILjava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "")]
-        protected static unsafe void SavePing(int p0, string p1, string p2, string p3)
+        protected static void SavePing(int p0, string p1, string p2, string p3)
         {
             if (id_savePing_ILjava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
                 id_savePing_ILjava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID(class_ref,
@@ -141,7 +141,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("transmitPingASync", "(Ljava/lang/String;I)V", "")]
-        protected static unsafe void TransmitPingASync(string p0, int p1)
+        protected static void TransmitPingASync(string p0, int p1)
         {
             if (id_transmitPingASync_Ljava_lang_String_I == IntPtr.Zero)
                 id_transmitPingASync_Ljava_lang_String_I = JNIEnv.GetStaticMethodID(class_ref, "transmitPingASync",
@@ -153,7 +153,7 @@ namespace Com.Bugsense.Trace
         }
 
         [Register("transmitPingSync", "(Ljava/lang/String;)Z", "")]
-        protected static unsafe bool TransmitPingSync(string p0)
+        protected static bool TransmitPingSync(string p0)
         {
             if (id_transmitPingSync_Ljava_lang_String_ == IntPtr.Zero)
                 id_transmitPingSync_Ljava_lang_String_ = JNIEnv.GetStaticMethodID(class_ref, "transmitPingSync",

@@ -41,7 +41,7 @@ namespace Com.Bugsense.Trace {
 				return;
 
 			if (GetType () != typeof (Utils)) {
-				SetHandle (JNIEnv.CreateInstance (GetType (), "()V", new JValue [0]), JniHandleOwnership.TransferLocalRef);
+				SetHandle (JNIEnv.CreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
 				return;
 			}
 
