@@ -32,17 +32,14 @@ namespace Com.Bugsense.Trace
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (GetType () != typeof (EventsMechanism)) {
-					SetHandle (JNIEnv.CreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
-					return;
-				}
-
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
-				SetHandle (JNIEnv.NewObject (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
-			} finally {
+			if (GetType () != typeof (EventsMechanism)) {
+				SetHandle (JNIEnv.CreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+				return;
 			}
+
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (JNIEnv.NewObject (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_getInstance;

@@ -38,21 +38,18 @@ namespace Com.Bugsense.Trace {
 			if (Handle != IntPtr.Zero)
 				return;
 			
-			try {
-				if (GetType () != typeof (G)) {
-					SetHandle (
-							JNIEnv.CreateInstance (GetType (), "()V"),
-							JniHandleOwnership.TransferLocalRef);
-					return;
-				}
-				
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			if (GetType () != typeof (G)) {
 				SetHandle (
-						JNIEnv.NewObject (class_ref, id_ctor),
+						JNIEnv.CreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-			} finally {
+				return;
 			}
+			
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					JNIEnv.NewObject (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
 		}
 		
 		static IntPtr breadcrumbs_jfieldId;
